@@ -29,8 +29,7 @@ int PegaPeso(int OpcaoEscrita, char *Peso, const char *Local)
     Peso[0] = 0;
     if (f)
     {
-        if (!fgets(Peso, 16, f))
-            Peso[0] = 0;
+        fgets(Peso, 16, f);
         fclose(f);
         Peso[strcspn(Peso, "\r\n")] = 0;
     }
