@@ -50,10 +50,12 @@ namespace TLD_2096
                     }
 
                     string Instring = strBuilder.ToString();
+                    if (Instring == "")
+                        continue;
                     // Drops the first character of the raw reading, then appends a zero and puts a
                     // comma after the second character; e.g. "X0123" becomes "0123", then "01230",
-                    // then "01,230". Throws if the reading is empty or shorter than two characters
-                    // after removal, which the catch turns into false.
+                    // then "01,230". Throws if the reading is a single character, which the catch
+                    // turns into false.
                     Instring = Instring.Remove(0, 1);
                     Instring += "0";
                     Instring = Instring.Insert(2, ",");
