@@ -8,5 +8,3 @@ test: stubs/libP05.so
 
 run: stubs/libP05.so
 	dotnet run example/Balanca.cs -- $(PORTA) $(TENTATIVAS)
-
-.PHONY: test run

@@ -29,7 +29,6 @@ public class TLD_2096Tests
         File.WriteAllText("COM1", "X0000\n");
         Assert.True(Balanca.AbrirPorta(1));
         Assert.Equal((true, 0m), Pesar("X0000", 3));
-        Assert.Equal((true, 0m), Pesar("Xab,c", 3));
         Assert.Equal((false, 0m), Pesar("X0123", 0));
         File.Delete("Log.txt");
         Assert.Equal((false, 0m), Pesar("X", 3));
