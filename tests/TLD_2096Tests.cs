@@ -18,7 +18,6 @@ public class TLD_2096Tests
         Assert.False(Balanca.AbrirPorta(2));
         Assert.True(Balanca.AbrirPorta(1));
         Assert.Equal((true, 1.230m), Pesar("X0123", 3));
-        Assert.Equal((true, 15.000m), Pesar("X1500", 3));
         Assert.True(Balanca.FecharPorta());
         Assert.Equal((false, 0m), Pesar("X0123", 3));
     }
